@@ -59,7 +59,7 @@ public class DamageManager : NotifiableBehaviour {
 
 	void Dead(){
 		if (Effect) {
-			GameObject effect_obj = Instantiate (Effect, transform.position, transform.rotation) as GameObject;
+			GameObject effect_obj = Instantiate (Effect, transform.position, transform.rotation);
 			// The effect keeps the moving object's velocity.
 			if (GetComponent<Rigidbody> () && effect_obj.GetComponent<Rigidbody> ()) {
 				effect_obj.GetComponent<Rigidbody> ().velocity = GetComponent<Rigidbody> ().velocity;
