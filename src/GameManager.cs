@@ -93,7 +93,7 @@ public class GameManager : NotifiableBehaviour {
 
 	public bool ShowAds() {
 		bool finished = false;
-		AdManager.Instance.ShowRewardedVideo (i => { if( i == AdManager.ShowResult.Finished ) finished = true; } );
+		AdManager.Instance.ShowRewardedVideo (result => { if( result == AdManager.ShowResult.Finished ) finished = true; } );
 		return finished;
 	}
 }
